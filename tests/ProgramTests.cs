@@ -12,14 +12,14 @@ public class ProgramTests
     [Fact]
     public void GuardsListedSettersOnce()
     {
-        string set = " : EntityObject\r\n{\r\n    set\r\n    {";
-        string call = "\r\n        OnnameChanging(value);\r\n    }\r\n}\r\n";
-        string other = "partial class other" + set + call;
+        string setterStart = " : EntityObject\r\n{\r\n    set\r\n    {";
+        string changingCall = "\r\n        OnnameChanging(value);\r\n    }\r\n}\r\n";
+        string unlistedModel = "partial class other" + setterStart + changingCall;
         string path = Path.GetTempFileName();
-        File.WriteAllText(path, "partial class tmspatient" + set + call + other);
+        File.WriteAllText(path, "partial class tmspatient" + setterStart + changingCall + unlistedModel);
         Assert.Equal(0, Run(path));
         Assert.Equal(0, Run(path));
-        Assert.Equal("partial class tmspatient" + set + "\r\n        if (_name == value) return;" + call + other,
+        Assert.Equal("partial class tmspatient" + setterStart + "\r\n        if (_name == value) return;" + changingCall + unlistedModel,
             File.ReadAllText(path));
     }
 
